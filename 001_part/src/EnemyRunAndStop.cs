@@ -1,0 +1,5 @@
+using UnityEngine;
+
+// Moves the enemy; Hit_Body turns it off when the enemy is shot.
+public class EnemyRunAndStop : MonoBehaviour {
+}
