@@ -23,6 +23,7 @@ public class MissionSelection : MonoBehaviour
     public AudioClip buttonSound;
     public bool isLableShown = false;
     int missionLable;
+    int labelWaits;
     // Use this for initialization
     void Awake()
     {
@@ -191,8 +192,7 @@ public class MissionSelection : MonoBehaviour
             {
                 if (GUI.Button(new Rect(originalWidth - 333, 670, 330, 50), string.Empty, lockedTexture))
 				{
-					// Each click starts another two-second coroutine; an earlier one can hide the
-					// label before a later one's time is up.
+					// Each click starts another two-second coroutine; the label stays until the last ends.
 					StartCoroutine(Wait());
 				}
             }
@@ -389,9 +389,10 @@ public class MissionSelection : MonoBehaviour
     // This is used to wait some time.
     IEnumerator Wait()
     {
+		labelWaits++;
 		isLableShown = true;
         yield return new WaitForSeconds(2);
-		isLableShown = false;
+		isLableShown = --labelWaits > 0;
     }
 
 }
