@@ -12,19 +12,19 @@ public class Hit_Body : AS_BulletHiter
 	/// This is the Animator on the object this component is attached to, not on the collider that
 	/// was hit. The Inspector value is replaced in Start.
 	/// </summary>
-	public Animator animwe;
+	public Animator animator;
 	public AudioClip enemyDeathSound;
 	/// <summary>
 	/// A one-way flag for this component instance. It is set by the first guarded kill and never
 	/// cleared, so later hits on guarded names skip the death sequence.
 	/// </summary>
-	private bool isDestory = false;
+	private bool isDestroyed = false;
 
 	// Use this for initialization
 	void Start () {
 		// This overwrites any Animator assigned in the Inspector. If this object has no Animator,
-		// animwe is null and every SetBool below throws.
-		animwe = GetComponent<Animator> ();
+		// animator is null and every SetBool below throws.
+		animator = GetComponent<Animator> ();
 	}
 
 	/// <summary>
@@ -35,21 +35,21 @@ public class Hit_Body : AS_BulletHiter
 		// Unity appends "(Clone)" to the name of an instantiated object. Spawned enemies therefore
 		// match only the suffixed form.
 		if (hit.collider.gameObject.name == "Marine_Troo_RunM1_1(Clone)") {
-			// The hit object must have a CharacterController. If it doesn't, cha is null and the
-			// next line throws.
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
+			// The hit object must have a CharacterController. If it doesn't, controller is null and
+			// the next line throws.
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
 			// This collapses the capsule to nearly nothing, so the corpse no longer takes up a
-			// standing soldier's volume while it falls. It runs before the isDestory check, so it
+			// standing soldier's volume while it falls. It runs before the isDestroyed check, so it
 			// happens on every hit.
-			cha.height = 0;
-			cha.radius = 0.001f;
+			controller.height = 0;
+			controller.radius = 0.001f;
 			// The Rigidbody puts the body under physics, so it can drop once the controller stops
 			// holding it.
 			hit.collider.gameObject.AddComponent<Rigidbody>();
 			// Guards the sound, the disabling and Kill, so for this instance they happen once and
 			// the score goes up by only one.
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				// Both EnemyRunAndStop and the NavMeshAgent must be on the hit object. Disabling
 				// the agent stops its path steering, and disabling the script stops its own logic,
@@ -58,93 +58,93 @@ public class Hit_Body : AS_BulletHiter
 				hit.collider.gameObject.GetComponent<NavMeshAgent> ().enabled = false;
 				// Every state bool is cleared before one fall bool is set. Otherwise a leftover
 				// "run" or "firestand" could keep the controller out of the death state.
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
 				// "belt" selects one fall animation. The paratrooper, rifle and climb branches use
 				// "back" instead.
-				animwe.SetBool ("belt", true);
-				animwe.SetBool ("back", false);
+				animator.SetBool ("belt", true);
+				animator.SetBool ("back", false);
 				// The string form of StartCoroutine passes only this single argument. It also lets
 				// StopCoroutine("Kill") cancel a pending removal.
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 		if (hit.collider.gameObject.name == "Marine_Troo_RunM1_2(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<EnemyRunAndStop> ().enabled = false;
 				hit.collider.gameObject.GetComponent<NavMeshAgent> ().enabled = false;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", true);
-				animwe.SetBool ("back", false);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", true);
+				animator.SetBool ("back", false);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 		if (hit.collider.gameObject.name == "Marine_Troo_RunM1_3(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<EnemyRunAndStop> ().enabled = false;
 				hit.collider.gameObject.GetComponent<NavMeshAgent> ().enabled = false;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", true);
-				animwe.SetBool ("back", false);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", true);
+				animator.SetBool ("back", false);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 
 		if (hit.collider.gameObject.name == "Marine_Troo_RunM2_1(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<EnemyRunAndStop> ().enabled = false;
 				hit.collider.gameObject.GetComponent<NavMeshAgent> ().enabled = false;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", true);
-				animwe.SetBool ("back", false);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", true);
+				animator.SetBool ("back", false);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 		if (hit.collider.gameObject.name == "Marine_Troo_RunM2_2(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<EnemyRunAndStop> ().enabled = false;
 				hit.collider.gameObject.GetComponent<NavMeshAgent> ().enabled = false;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", true);
-				animwe.SetBool ("back", false);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", true);
+				animator.SetBool ("back", false);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
@@ -152,169 +152,169 @@ public class Hit_Body : AS_BulletHiter
 		// This variant has no NavMeshAgent or EnemyRunAndStop step. Its movement comes from
 		// Marine_Troop_rifle, which is disabled instead.
 		if (hit.collider.gameObject.name == "Marine_Troop_rifle (1)(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
 			Debug.Log ("fuck");
-			if (isDestory == false ) {
-				isDestory = true;
+			if (isDestroyed == false ) {
+				isDestroyed = true;
 				hit.collider.gameObject.GetComponent<Marine_Troop_rifle>().enabled =false;
 				deathSound ();
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", true);
-				animwe.SetBool ("back", false);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", true);
+				animator.SetBool ("back", false);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 
 		if (hit.collider.gameObject.name == "Marine_Troo_RunM2_3(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<EnemyRunAndStop> ().enabled = false;
 				hit.collider.gameObject.GetComponent<NavMeshAgent> ().enabled = false;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", true);
-				animwe.SetBool ("back", false);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", true);
+				animator.SetBool ("back", false);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 		if (hit.collider.gameObject.name == "Marine_Troo_RunM3_1(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<EnemyRunAndStop> ().enabled = false;
 				hit.collider.gameObject.GetComponent<NavMeshAgent> ().enabled = false;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", true);
-				animwe.SetBool ("back", false);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", true);
+				animator.SetBool ("back", false);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 		if (hit.collider.gameObject.name == "Marine_Troo_RunM3_2(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<EnemyRunAndStop> ().enabled = false;
 				hit.collider.gameObject.GetComponent<NavMeshAgent> ().enabled = false;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", true);
-				animwe.SetBool ("back", false);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", true);
+				animator.SetBool ("back", false);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 
 		if (hit.collider.gameObject.name == "Marine_Troo_RunM3_3(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<EnemyRunAndStop> ().enabled = false;
 				hit.collider.gameObject.GetComponent<NavMeshAgent> ().enabled = false;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", true);
-				animwe.SetBool ("back", false);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", true);
+				animator.SetBool ("back", false);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 
 		if (hit.collider.gameObject.name == "Marine_Troo_RunM4_1(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<EnemyRunAndStop> ().enabled = false;
 				hit.collider.gameObject.GetComponent<NavMeshAgent> ().enabled = false;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", true);
-				animwe.SetBool ("back", false);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", true);
+				animator.SetBool ("back", false);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 		if (hit.collider.gameObject.name == "Marine_Troo_RunM4_2(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<EnemyRunAndStop> ().enabled = false;
 				hit.collider.gameObject.GetComponent<NavMeshAgent> ().enabled = false;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", true);
-				animwe.SetBool ("back", false);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", true);
+				animator.SetBool ("back", false);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 		if (hit.collider.gameObject.name == "Marine_Troo_RunM4_3(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<EnemyRunAndStop> ().enabled = false;
 				hit.collider.gameObject.GetComponent<NavMeshAgent> ().enabled = false;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", true);
-				animwe.SetBool ("back", false);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", true);
+				animator.SetBool ("back", false);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 		// The paratrooper branches disable Marine_Parashute and play the "back" fall. Their
 		// descent is handed over to gravity on the Rigidbody.
 		if (hit.collider.gameObject.name == "Marine_ParaM1_1(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<Marine_Parashute> ().enabled = false;
 				hit.collider.gameObject.AddComponent<Rigidbody> ();
@@ -322,163 +322,163 @@ public class Hit_Body : AS_BulletHiter
 				// from tipping or spinning it, so the fall pose comes only from the animation.
 				hit.collider.gameObject.GetComponent<Rigidbody> ().useGravity = true;
 				hit.collider.gameObject.GetComponent<Rigidbody> ().freezeRotation = true;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", false);
-				animwe.SetBool ("back", true);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", false);
+				animator.SetBool ("back", true);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 		if (hit.collider.gameObject.name == "Marine_ParaM1_2(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<Marine_Parashute> ().enabled = false;
 				hit.collider.gameObject.AddComponent<Rigidbody> ();
 				hit.collider.gameObject.GetComponent<Rigidbody> ().useGravity = true;
 				hit.collider.gameObject.GetComponent<Rigidbody> ().freezeRotation = true;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", false);
-				animwe.SetBool ("back", true);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", false);
+				animator.SetBool ("back", true);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 
 		if (hit.collider.gameObject.name == "Marine_ParaM2_1(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<Marine_Parashute> ().enabled = false;
 				hit.collider.gameObject.AddComponent<Rigidbody> ();
 				hit.collider.gameObject.GetComponent<Rigidbody> ().useGravity = true;
 				hit.collider.gameObject.GetComponent<Rigidbody> ().freezeRotation = true;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", false);
-				animwe.SetBool ("back", true);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", false);
+				animator.SetBool ("back", true);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 		if (hit.collider.gameObject.name == "Marine_ParaM2_2(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<Marine_Parashute> ().enabled = false;
 				hit.collider.gameObject.AddComponent<Rigidbody> ();
 				hit.collider.gameObject.GetComponent<Rigidbody> ().useGravity = true;
 				hit.collider.gameObject.GetComponent<Rigidbody> ().freezeRotation = true;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", false);
-				animwe.SetBool ("back", true);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", false);
+				animator.SetBool ("back", true);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 
 		if (hit.collider.gameObject.name == "Marine_ParaM3_1(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<Marine_Parashute> ().enabled = false;
 				hit.collider.gameObject.AddComponent<Rigidbody> ();
 				hit.collider.gameObject.GetComponent<Rigidbody> ().useGravity = true;
 				hit.collider.gameObject.GetComponent<Rigidbody> ().freezeRotation = true;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", false);
-				animwe.SetBool ("back", true);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", false);
+				animator.SetBool ("back", true);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 		if (hit.collider.gameObject.name == "Marine_ParaM3_2(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<Marine_Parashute> ().enabled = false;
 				hit.collider.gameObject.AddComponent<Rigidbody> ();
 				hit.collider.gameObject.GetComponent<Rigidbody> ().useGravity = true;
 				hit.collider.gameObject.GetComponent<Rigidbody> ().freezeRotation = true;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", false);
-				animwe.SetBool ("back", true);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", false);
+				animator.SetBool ("back", true);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			
 			}
 		}
 
 		if (hit.collider.gameObject.name == "Marine_ParaM4_1(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<Marine_Parashute> ().enabled = false;
 				hit.collider.gameObject.AddComponent<Rigidbody> ();
 				hit.collider.gameObject.GetComponent<Rigidbody> ().useGravity = true;
 				hit.collider.gameObject.GetComponent<Rigidbody> ().freezeRotation = true;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", false);
-				animwe.SetBool ("back", true);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", false);
+				animator.SetBool ("back", true);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
 		if (hit.collider.gameObject.name == "Marine_ParaM4_2(Clone)") {
-			CharacterController cha = hit.collider.GetComponent<CharacterController> ();
-			cha.height = 0;
-			cha.radius = 0.001f;
+			CharacterController controller = hit.collider.GetComponent<CharacterController> ();
+			controller.height = 0;
+			controller.radius = 0.001f;
 			hit.collider.gameObject.AddComponent<Rigidbody>();
-			if (isDestory == false) {
-				isDestory = true;
+			if (isDestroyed == false) {
+				isDestroyed = true;
 				deathSound ();
 				hit.collider.gameObject.GetComponent<Marine_Parashute> ().enabled = false;
 				hit.collider.gameObject.AddComponent<Rigidbody> ();
 				hit.collider.gameObject.GetComponent<Rigidbody> ().useGravity = true;
 				hit.collider.gameObject.GetComponent<Rigidbody> ().freezeRotation = true;
-				animwe.SetBool ("run", false);
-				animwe.SetBool ("firestand", false);
-				animwe.SetBool ("idle", false);
-				animwe.SetBool ("staying", false);
-				animwe.SetBool ("belt", false);
-				animwe.SetBool ("back", true);
+				animator.SetBool ("run", false);
+				animator.SetBool ("firestand", false);
+				animator.SetBool ("idle", false);
+				animator.SetBool ("staying", false);
+				animator.SetBool ("belt", false);
+				animator.SetBool ("back", true);
 				StartCoroutine ("Kill", hit.collider.gameObject);
 			}
 		}
@@ -487,23 +487,23 @@ public class Hit_Body : AS_BulletHiter
 		if (hit.collider.gameObject.name == "Marine_Troop_gun") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_gun> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", true);
-			animwe.SetBool ("back", false);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", true);
+			animator.SetBool ("back", false);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 		if (hit.collider.gameObject.name == "Marine_Troop_rifle") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_rifle> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", false);
-			animwe.SetBool ("back", true);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", false);
+			animator.SetBool ("back", true);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 		// The gunWalk enemies are driven by Marine_Troop_gunWalk. Every gunWalk branch disables
@@ -511,103 +511,103 @@ public class Hit_Body : AS_BulletHiter
 		if (hit.collider.gameObject.name == "Marine_gunWalk_M2(Clone)") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_gunWalk> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", true);
-			animwe.SetBool ("back", false);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", true);
+			animator.SetBool ("back", false);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 
 		if (hit.collider.gameObject.name == "Marine_gunWalk_M3_1(Clone)") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_gunWalk> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", true);
-			animwe.SetBool ("back", false);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", true);
+			animator.SetBool ("back", false);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 		if (hit.collider.gameObject.name == "Marine_gunWalk_M3_2(Clone)") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_gunWalk> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", true);
-			animwe.SetBool ("back", false);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", true);
+			animator.SetBool ("back", false);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 
 		if (hit.collider.gameObject.name == "Marine_Troop_gun(Clone)") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_gun> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", true);
-			animwe.SetBool ("back", false);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", true);
+			animator.SetBool ("back", false);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 		if (hit.collider.gameObject.name == "Marine_gunWalk_M3_3(Clone)") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_gunWalk> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", true);
-			animwe.SetBool ("back", false);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", true);
+			animator.SetBool ("back", false);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 		if (hit.collider.gameObject.name == "Marine_gunWalk_M3_4(Clone)") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_gunWalk> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", true);
-			animwe.SetBool ("back", false);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", true);
+			animator.SetBool ("back", false);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 
 		if (hit.collider.gameObject.name == "Marine_gunWalk_M4_1(Clone)") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_gunWalk> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", true);
-			animwe.SetBool ("back", false);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", true);
+			animator.SetBool ("back", false);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 		if (hit.collider.gameObject.name == "Marine_gunWalk_M4_2(Clone)") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_gunWalk> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", true);
-			animwe.SetBool ("back", false);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", true);
+			animator.SetBool ("back", false);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 		if (hit.collider.gameObject.name == "Marine_gunWalk_M4_3(Clone)") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_gunWalk> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", true);
-			animwe.SetBool ("back", false);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", true);
+			animator.SetBool ("back", false);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 
@@ -615,24 +615,24 @@ public class Hit_Body : AS_BulletHiter
 		if (hit.collider.gameObject.name == "Marine_Troop_gun_look(Clone)") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_gun> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", true);
-			animwe.SetBool ("back", false);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", true);
+			animator.SetBool ("back", false);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 
 		if (hit.collider.gameObject.name == "Marine_Troop_rifle(Clone)") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_rifle> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", false);
-			animwe.SetBool ("back", true);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", false);
+			animator.SetBool ("back", true);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 
@@ -641,24 +641,24 @@ public class Hit_Body : AS_BulletHiter
 		if (hit.collider.gameObject.name == "Marine_Troop_riflee(Clone)") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_rifle> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", false);
-			animwe.SetBool ("back", true);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", false);
+			animator.SetBool ("back", true);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 		// The climbing soldier falls with "back" after Marine_Troop_Climb is disabled.
 		if (hit.collider.gameObject.name == "Marine_Troop_Climb(Clone)") {
 			deathSound ();
 			hit.collider.gameObject.GetComponent<Marine_Troop_Climb> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", false);
-			animwe.SetBool ("back", true);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", false);
+			animator.SetBool ("back", true);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 		// The scene-placed runner gets the same agent and script shutdown as the spawned runners,
@@ -667,12 +667,12 @@ public class Hit_Body : AS_BulletHiter
 			deathSound ();
 			hit.collider.gameObject.GetComponent<NavMeshAgent> ().enabled = false;
 			hit.collider.gameObject.GetComponent<EnemyRunAndStop> ().enabled = false;
-			animwe.SetBool ("run", false);
-			animwe.SetBool ("firestand", false);
-			animwe.SetBool ("idle", false);
-			animwe.SetBool ("staying", false);
-			animwe.SetBool ("belt", true);
-			animwe.SetBool ("back", false);
+			animator.SetBool ("run", false);
+			animator.SetBool ("firestand", false);
+			animator.SetBool ("idle", false);
+			animator.SetBool ("staying", false);
+			animator.SetBool ("belt", true);
+			animator.SetBool ("back", false);
 			StartCoroutine ("Kill", hit.collider.gameObject);
 		}
 
@@ -696,10 +696,9 @@ public class Hit_Body : AS_BulletHiter
 	}
 
 	/// <summary>
-	/// Delays removal so the fall animation can play, then credits the kill. The parameter is the
-	/// hit GameObject, despite its name.
+	/// Delays removal so the fall animation can play, then credits the kill.
 	/// </summary>
-	IEnumerator Kill(GameObject name)
+	IEnumerator Kill(GameObject body)
 	{
 		// WaitForSeconds counts scaled time. With Time.timeScale at 0 the wait never ends, and at
 		// 0.5 it takes six real seconds.
@@ -707,6 +706,6 @@ public class Hit_Body : AS_BulletHiter
 		// The score is added before Destroy, and both happen on the same frame at the end of the
 		// wait.
 		FPSInputController.score += 1;
-		Destroy (name);
+		Destroy (body);
 	}
 }
