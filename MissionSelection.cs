@@ -22,7 +22,7 @@ public class MissionSelection : MonoBehaviour
     public GUIStyle playLevel;
     public AudioClip buttonSound;
     public bool isLableShown = false;
-    int missionLable;
+    int missionLabel;
     int labelWaits;
     // Use this for initialization
     void Awake()
@@ -35,7 +35,7 @@ public class MissionSelection : MonoBehaviour
     {
 	 // Read once at start, so the bottom label keeps the mission shown on entry even after the
 	 // arrows change missionAlter.
-	 missionLable = Main_Menu.missionAlter;
+	 missionLabel = Main_Menu.missionAlter;
     }
     // Update is called once per frame
     void Update()
@@ -115,42 +115,42 @@ public class MissionSelection : MonoBehaviour
         PlayerPrefs.SetInt("Mission", Main_Menu.missionAlter);
 		// Every branch draws the same label, so any entry position from 1 to 8 shows it and other
 		// values show nothing.
-		if(missionLable == 1)
+		if(missionLabel == 1)
 		{			
 			GUI.DrawTexture(new Rect(192, originalHeight - 150, 600, 150), bgLockedLabel);
 			GUI.Label(new Rect(145, originalHeight - 100, 700, 84), string.Empty, textstyle);
 		}
-		else if(missionLable == 2)
+		else if(missionLabel == 2)
 		{
 			GUI.DrawTexture(new Rect(192, originalHeight - 150, 600, 150), bgLockedLabel);
 			GUI.Label(new Rect(145, originalHeight - 100, 700, 84), string.Empty, textstyle);
 		}
-		else if(missionLable == 3)
+		else if(missionLabel == 3)
 		{		
 			GUI.DrawTexture(new Rect(192, originalHeight - 150, 600, 150), bgLockedLabel);
 			GUI.Label(new Rect(145, originalHeight - 100, 700, 84), string.Empty, textstyle);
 		}
-		else if(missionLable == 4)
+		else if(missionLabel == 4)
 		{		
 			GUI.DrawTexture(new Rect(192, originalHeight - 150, 600, 150), bgLockedLabel);
 			GUI.Label(new Rect(145, originalHeight - 100, 700, 84), string.Empty, textstyle);
 		}
-		else if(missionLable == 5)
+		else if(missionLabel == 5)
 		{		
 			GUI.DrawTexture(new Rect(192, originalHeight - 150, 600, 150), bgLockedLabel);
 			GUI.Label(new Rect(145, originalHeight - 100, 700, 84), string.Empty, textstyle);
 		}
-		else if(missionLable == 6)
+		else if(missionLabel == 6)
 		{		
 			GUI.DrawTexture(new Rect(192, originalHeight - 150, 600, 150), bgLockedLabel);
 			GUI.Label(new Rect(145, originalHeight - 100, 700, 84), string.Empty, textstyle);
 		}	
-		else if(missionLable == 7)
+		else if(missionLabel == 7)
 		{		
 			GUI.DrawTexture(new Rect(192, originalHeight - 150, 600, 150), bgLockedLabel);
 			GUI.Label(new Rect(145, originalHeight - 100, 700, 84), string.Empty, textstyle);
 		}
-		else if(missionLable == 8)
+		else if(missionLabel == 8)
 		{		
 			GUI.DrawTexture(new Rect(192, originalHeight - 150, 600, 150), bgLockedLabel);
 			GUI.Label(new Rect(145, originalHeight - 100, 700, 84), string.Empty, textstyle);
@@ -174,8 +174,7 @@ public class MissionSelection : MonoBehaviour
     /// </summary>
     void LockedAndUnlockedMissions()
     {
-        int checker = Main_Menu.missionNumber;
-        if (checker == 1)
+        if (Main_Menu.missionNumber == 1)
         {
             if (GUI.Button(new Rect(originalWidth - 333, 670, 330, 50), string.Empty, playLevel))
 			{
@@ -186,7 +185,7 @@ public class MissionSelection : MonoBehaviour
 				LevelLoadOfSelectedMission ();	
 			}
         }
-        else if (checker == 2)
+        else if (Main_Menu.missionNumber == 2)
         {
             if (PlayerPrefs.GetInt("Level_5_" + Main_Menu.TOTAL_LEVELS) == 0)
             {
@@ -208,7 +207,7 @@ public class MissionSelection : MonoBehaviour
 				}
 			}
         }
-        else if (checker == 3)
+        else if (Main_Menu.missionNumber == 3)
         {
             if (PlayerPrefs.GetInt("Level_6_" + Main_Menu.TOTAL_LEVELS) == 0)
             {
@@ -230,7 +229,7 @@ public class MissionSelection : MonoBehaviour
 				}
             }
         }
-        else if (checker == 4)
+        else if (Main_Menu.missionNumber == 4)
         {
             if (PlayerPrefs.GetInt("Level_7_" + Main_Menu.TOTAL_LEVELS) == 0)
             {
@@ -252,7 +251,7 @@ public class MissionSelection : MonoBehaviour
             }
 
         }
-        else if (checker == 5)
+        else if (Main_Menu.missionNumber == 5)
         {
             if (PlayerPrefs.GetInt("Level_1_" + Main_Menu.TOTAL_LEVELS) == 0)
             {
@@ -273,7 +272,7 @@ public class MissionSelection : MonoBehaviour
 				}
             }
         }
-        else if (checker == 6)
+        else if (Main_Menu.missionNumber == 6)
         {
             if (PlayerPrefs.GetInt("Level_2_" + Main_Menu.TOTAL_LEVELS) == 0)
             {
@@ -294,7 +293,7 @@ public class MissionSelection : MonoBehaviour
 				}
             }
         }
-        else if (checker == 7)
+        else if (Main_Menu.missionNumber == 7)
         {
             if (PlayerPrefs.GetInt("Level_3_" + Main_Menu.TOTAL_LEVELS) == 0)
             {
@@ -315,7 +314,7 @@ public class MissionSelection : MonoBehaviour
                 }
             }
         }
-        else if (checker == 8)
+        else if (Main_Menu.missionNumber == 8)
         {
             if (PlayerPrefs.GetInt("Level_4_" + Main_Menu.TOTAL_LEVELS) == 0)
             {
