@@ -16,7 +16,7 @@ public class mobilebuttons : MonoBehaviour {
 	void Update () {
 		if(forMobile == true)
 		{
-			Touch[] _t = Input.touches;
+			Touch[] touches = Input.touches;
 		}
 	}
 	
