@@ -63,8 +63,8 @@ public static class Scenes
 			screen.AddComponent<AudioSource>();
 			Fill(screen.AddComponent<MissionSelection>());
 			MissionController controller = new GameObject("MissionController").AddComponent<MissionController>();
-			controller.missions = Enumerable.Range(1, 8).Select(n => new GameObject("Mission" + n)).ToArray();
-			controller.skyboxs = Enumerable.Range(1, 8).Select(n => new Material { name = "skybox" + n }).ToArray();
+			controller.missions = Enumerable.Range(1, Main_Menu.TOTALMISSIONS).Select(n => new GameObject("Mission" + n)).ToArray();
+			controller.skyboxs = Enumerable.Range(1, Main_Menu.TOTALMISSIONS).Select(n => new Material { name = "skybox" + n }).ToArray();
 			new GameObject("Camera").AddComponent<cameraMovement>();
 			new GameObject("MobileButtons").AddComponent<mobilebuttons>();
 		}
